@@ -20,7 +20,7 @@ public class RepelRadial : MonoBehaviour
         if (col.gameObject.layer == 9)
         {
             Rigidbody rb = col.gameObject.GetComponent<Rigidbody>();
-            rb.AddForce(transform.position - col.gameObject.transform.position * strength);
+            rb.AddForce((col.gameObject.transform.position - transform.position) * strength);
         
             animator.SetBool("LightUp", true);
         }
